@@ -1,0 +1,4 @@
+public class HighScore {
+	public string name;
+	public int score;
+}
